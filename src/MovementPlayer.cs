@@ -19,7 +19,7 @@ public class MovementPlayer : MonoBehaviour {
 		}
 
 		if (Input.GetKeyDown (KeyCode.W) && isGround) {
-
+			this.gameObject.GetComponent<Rigidbody2D>().velocity += new Vector2(0, 1) * speed;
 		}
 	}
 
