@@ -78,7 +78,7 @@ options.SaveOptions();
 Say(15, $"volume {AudioListener.volume}, blur {options.blur.enabled}; Grad_Data/file.ji: {string.Join(" | ", System.IO.File.ReadAllLines("Grad_Data/file.ji"))}");
 
 var walker = Walker();
-Input.keysHeld.Add(KeyCode.LeftShift);
+Input.keysHeld.UnionWith(new[] { KeyCode.D, KeyCode.LeftShift });
 Frames(walker, 30);
 Input.keysHeld.Clear();
 Say(16, $"3 s of D and Left Shift: velocity {walker.GetComponent<Rigidbody2D>().velocity}, {walker.GetComponent<AudioSource>().playCount} footsteps");

@@ -24,12 +24,11 @@ namespace UnityEngine
 			return copy;
 		}
 
+		/// <summary>Takes a GameObject out of the scene.</summary>
 		public static void Destroy(Object obj)
 		{
 			if (obj is GameObject gameObject)
 				GameObject.scene.Remove(gameObject);
-			else if (obj is Component component)
-				component.gameObject.components.Remove(component);
 		}
 
 		/// <summary>Every component of type T on the active objects of the scene.</summary>
