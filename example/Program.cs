@@ -83,7 +83,7 @@ Frames(walker, 30);
 Input.keysHeld.Clear();
 Say(16, $"3 s of D and Left Shift: velocity {walker.GetComponent<Rigidbody2D>().velocity}, {walker.GetComponent<AudioSource>().playCount} footsteps");
 
-var spawner = Spawner(new Vector3(-3, 0, 0), 5, 6);
+Spawner(new Vector3(-3, 0, 0), 5, 6);
 Say(17, $"{Count("CircleTouch(Clone)")} + {Count("CircleDontTouch(Clone)")} circles, one at {GameObject.Find("CircleTouch(Clone)").transform.position}");
 
 var trigger = Trigger();
