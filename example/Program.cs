@@ -101,7 +101,7 @@ zone.gameObject.SendMessage("OnDrawGizmos");
 Say(19, $"player inside: {zone.ObjectA.name} shown {zone.ObjectA.activeSelf}; gizmo {Gizmos.lastShape} {Gizmos.lastRadius}");
 
 var fan = Fan();
-Frames(fan, 1, 0.02f);
-Say(20, $"the target's rotation is {fan.target.transform.rotation}");
+Frames(fan, 25, 0.02f);
+Say(20, $"the target's rotation after 0.5 s is {fan.target.transform.rotation}");
 
 static void Say(int job, string line) => System.Console.WriteLine($"{job,2}. {line}");

@@ -17,7 +17,7 @@ public class Player : MonoBehaviour {
 
 		#region Player Movement
 
-		// Velocity is set only while A or D is held; releasing either key clears isWalking.
+		// Velocity is set only while A or D is held; releasing the last one held clears isWalking.
 		if (Input.GetKey (KeyCode.D)) {
 			isWalking = true;
 
@@ -34,7 +34,7 @@ public class Player : MonoBehaviour {
 			this.gameObject.GetComponent<Rigidbody2D>().velocity = new Vector2(-1, 0) * speed;
 		}
 		
-		if (Input.GetKeyUp (KeyCode.A)) {
+		if (Input.GetKeyUp (KeyCode.A) && !Input.GetKey (KeyCode.D)) {
 			isWalking = false;
 		}
 

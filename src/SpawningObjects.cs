@@ -17,13 +17,13 @@ public class SpawningObjects : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Spawns count pairs of circles, each offset 0 to radius right and 0 to 1.5 up from Spawn.
+	/// Spawns c pairs of circles, each offset 0 to r right and 0 to 1.5 up from Spawn.
 	/// </summary>
 	public void CreateCicrle (int c, float r) {
 
-		for (int i = 0; i < count; i++) {
-			Instantiate (circleTouch, new Vector2 (spawn.transform.position.x,spawn.transform.position.y) + new Vector2 (Random.Range (0f, radius), Random.Range (0f, 1.5f)), Quaternion.identity);
-			Instantiate (circleDontTouch, new Vector2 (spawn.transform.position.x,spawn.transform.position.y) + new Vector2 (Random.Range (0f, radius), Random.Range (0f, 1.5f)), Quaternion.identity);
+		for (int i = 0; i < c; i++) {
+			Instantiate (circleTouch, new Vector2 (spawn.transform.position.x,spawn.transform.position.y) + new Vector2 (Random.Range (0f, r), Random.Range (0f, 1.5f)), Quaternion.identity);
+			Instantiate (circleDontTouch, new Vector2 (spawn.transform.position.x,spawn.transform.position.y) + new Vector2 (Random.Range (0f, r), Random.Range (0f, 1.5f)), Quaternion.identity);
 		}
 	}
 }

@@ -144,13 +144,13 @@ public class HorrorTests : EngineTest
 	}
 
 	[Fact]
-	public void WorkSetsTheRotationFromThisFramesDeltaTime()
+	public void WorkSpinsTheTarget4RadiansASecond()
 	{
 		var work = Fan();
 		Frames(work, 2, 0.5f);
 		var rotation = work.target.transform.rotation;
 		Assert.Equal((0f, 0f), (rotation.x, rotation.z));
-		Assert.Equal(System.MathF.Sin(1), rotation.y, 5);
-		Assert.Equal(System.MathF.Cos(1), rotation.w, 5);
+		Assert.Equal(System.MathF.Sin(2), rotation.y, 5);
+		Assert.Equal(System.MathF.Cos(2), rotation.w, 5);
 	}
 }
