@@ -198,7 +198,7 @@ public class GameLogic : MonoBehaviour
 				PositiveNumber = PositiveNumber * 2;
 				NegativeNumber = NegativeNumber * 2;
 
-				time = time += 1f;
+				time += 1f;
 
 				CurrentLevel++;
 		}
