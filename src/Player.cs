@@ -83,6 +83,5 @@ public class Player : MonoBehaviour {
 	
 	public void Quit(bool q) {
 		isQuit = q;
-		q = !q;
 	}
 }
