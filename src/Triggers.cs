@@ -18,7 +18,7 @@ public class Triggers : MonoBehaviour
 		/// </summary>
 		void OnDrawGizmos() {
 		Gizmos.color = ColorSphere;
-		Gizmos.DrawSphere (new Vector3 (this.gameObject.transform.position.x, this.gameObject.transform.position.y, this.gameObject.transform.position.z), this.gameObject.GetComponent<SphereCollider> ().radius);
+		Gizmos.DrawSphere (this.gameObject.transform.position, this.gameObject.GetComponent<SphereCollider> ().radius);
 	}
 
 		/// <summary>
