@@ -5,6 +5,6 @@ public class Work : MonoBehaviour {
 
 	void Update () {
 		// Each frame turns the rotation a further 4 times deltaTime radians, so it spins.
-		target.transform.rotation *= Quaternion.AxisAngle(new Vector3(0f, 90f, 0f), 4f * (Time.deltaTime));
+		target.transform.rotation *= Quaternion.AxisAngle(new Vector3(0f, 90f, 0f), 4f * Time.deltaTime);
 	}
 }
